@@ -51,6 +51,7 @@ public class DictionaryManagerUI : MonoBehaviour
         // Registers itself with GameManager so other code can reach this screen.
         Singleton<GameManager>.Instance.dictionaryManager = this;
         dictionarySkins = Singleton<DataProvider>.Instance.GetDictionarySkins();
+        SetCurrentBackGround();
         listItemPrefab = WowResourceHelper.LoadResource<GameObject>("Prefabs/ListItem");
         itemCounter = 1;
         // The path argument is not read by PopulateDictionary; the data comes from DataProvider by
@@ -78,6 +79,7 @@ public class DictionaryManagerUI : MonoBehaviour
 
     public void SetCurrentBackGround()
     {
+        backgroundSkin.GetComponent<Image>().sprite = dictionarySkins[Singleton<GameManager>.Instance.playerManager.GetCurrentBackGroundSkinIndex()];
     }
     /// <summary>
     /// Creates one ListItem per word under the given parent and writes the word total into

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Purchasing;
 
-public class IAPManager : Singleton<IAPManager>, IStoreListener
+public partial class IAPManager : Singleton<IAPManager>, IStoreListener
 {
     public static string noAddsKey = "com.lanvinor.crushwords.remads";
     public static string unlockAllLevelKey = "com.lanvinor.crushwords.unlocklevels";

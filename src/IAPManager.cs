@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
 
-public class IAPManager : Singleton<IAPManager>{
+public partial class IAPManager : Singleton<IAPManager>{
 
 	public bool m_IsGeneratePurchasePanel = false;
 

@@ -38,8 +38,8 @@ public class InGameUiManager : MonoBehaviour
     IEnumerator Start()
     {
         Singleton<GameManager>.Instance.firstTimeInSession = false;
-        // Every 50 levels make one classroom, e.g. level 120 gives 120/50+1 = 3.
-        int temp = Singleton<GameManager>.Instance.currentLevel / 50;
+        // Every 50 levels make one classroom, e.g. level 120 gives 119/50+1 = 3 and level 50 gives 1.
+        int temp = (Singleton<GameManager>.Instance.currentLevel - 1) / 50;
         temp++;
         Singleton<GameManager>.Instance.currentClassRoom = temp;
 

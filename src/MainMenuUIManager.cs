@@ -127,8 +127,10 @@ public class MainMenuUIManager : MonoBehaviour {
 
         Singleton<SoundManager>.Instance.PlayButtonClickSFX();
         Singleton<GoogleAnalyticsHelper>.Instance.LogEvent("Gameplay", "Click Button", "Setting Button Clicks");
+        settingPanel.SetActive(true);
+        mainMenuPanel.SetActive(false);
         Singleton<AdManager>.Instance.HideBanner();
-        
+
     }
 
     public void OnShopButtonClicked()

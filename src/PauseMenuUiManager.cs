@@ -133,6 +133,8 @@ public class PauseMenuUiManager : MonoBehaviour {
 
     public void OnFacebookButtonClicked()
     {
+        Singleton<SoundManager>.Instance.PlayButtonClickSFX();
+        WowUtil.OpenURL(WowConfigs.FACEBOOK_URL);
     }
 
     public void OnCloseButtonClicked()

@@ -40,6 +40,11 @@ public static partial class WowResourceHelper
         return ( tempObj as Sprite );
     }
 
+    public static T LoadResource<T> ( string path ) where T : Object
+    {
+        return ( LoadResource( path ) as T );
+    }
+
     public static Object LoadResource ( string path )
     {
         Object tempObj;

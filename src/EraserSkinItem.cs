@@ -1,0 +1,8 @@
+[System.Serializable]
+public class EraserSkinItem
+{
+    public string name;
+    public string path;
+    public int isPurchased;
+    public int price;
+}
