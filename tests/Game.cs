@@ -28,6 +28,16 @@ namespace Tests
             player = Activator.CreateInstance(type, output, PrefsFile, seed);
         }
 
+        /// <summary>A game whose saved PlayerPrefs already hold these whole numbers.</summary>
+        public static Game Saved(params (string key, int value)[] ints)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "wordgame-" + Guid.NewGuid() + ".json");
+            File.WriteAllText(file, "{\"ints\":{" + string.Join(",", ints.Select(i => "\"" + i.key + "\":" + i.value)) + "},\"strings\":{}}");
+            return new Game(file) { deletePrefs = true };
+        }
+
+        bool deletePrefs;
+
         /// <summary>Runs the commands and returns what they printed.</summary>
         public string Run(params string[] commands)
         {
@@ -66,6 +76,12 @@ namespace Tests
                 .Select(m => (m.Groups[1].Value[0], int.Parse(m.Groups[2].Value), int.Parse(m.Groups[3].Value))).ToList();
         }
 
+        /// <summary>The word of the level being played, as its title shows it.</summary>
+        public string Word()
+        {
+            return Regex.Match(Show(), @"text IntroWord: '(\w+)'|text Title: (\w+)").Groups.Cast<Group>().Skip(1).First(g => g.Success).Value;
+        }
+
         public int EraserColumn()
         {
             return int.Parse(Regex.Match(Show(), @"eraser at column (-?\d+)").Groups[1].Value);
@@ -90,7 +106,7 @@ namespace Tests
         public void Dispose()
         {
             if (Running) Run("quit");
-            if (ownsPrefs) File.Delete(PrefsFile);
+            if (ownsPrefs || deletePrefs) File.Delete(PrefsFile);
         }
 
         class Context : AssemblyLoadContext

@@ -116,7 +116,7 @@ namespace Player
             Text text = go.GetComponent<Text>();
             if (text != null && text.enabled && text.color.a > 0 && text.text != "") output.WriteLine(indent + "text " + go.name + ": " + text.text);
             Image image = go.GetComponent<Image>();
-            if (image != null && image.enabled && image.color.a > 0 && image.sprite != null) output.WriteLine(indent + "image " + go.name + ": " + image.sprite.name + (image.fillAmount < 1 ? " filled " + image.fillAmount.ToString("0.00") : ""));
+            if (image != null && image.enabled && image.color.a > 0 && image.sprite != null && image.fillAmount > 0) output.WriteLine(indent + "image " + go.name + ": " + image.sprite.name + (image.fillAmount < 1 ? " filled " + image.fillAmount.ToString("0.00") : ""));
             Button button = go.GetComponent<Button>();
             if (button != null && button.enabled) output.WriteLine(indent + "button " + go.name + (button.interactable ? "" : " (not interactable)"));
             for (int i = 0; i < go.transform.childCount; i++) Show(go.transform.GetChild(i).gameObject, depth + (panel ? 1 : 0));

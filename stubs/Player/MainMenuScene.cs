@@ -60,7 +60,7 @@ namespace Player
             GameObject container = Make("ClassRoomContainer", classRoomPanel.transform, 3300, 400);
             container.AddComponent<ScrollSnapRect>();
             MoveClassRoomContainer mover = container.AddComponent<MoveClassRoomContainer>();
-            GameObject inputBlocker = Make("InputBlocker", classRoomPanel.transform, 720, 1280);
+            GameObject inputBlocker = Picture("InputBlocker", classRoomPanel.transform, "blocker", 720, 1280).gameObject;
             Set(mover, "scrollRect", container.GetComponent<ScrollSnapRect>());
             mover.blocker = inputBlocker;
             GameObject blockerArea = Make("AnimationBlocker", classRoomPanel.transform, 100, 400, 0, 0);
