@@ -81,17 +81,18 @@ namespace Player
             Button button = Engine.AllObjects().Where(Visible)
                 .Select(go => go.GetComponent<Button>())
                 .Where(b => b != null && b.enabled && b.interactable && (b.name == name || b.GetComponentsInChildren<Text>().Any(t => t.text == name)))
-                .Where(b => item == null || InItem(b.transform, item))
-                .LastOrDefault();
+                .GroupBy(b => item == null ? 0 : ItemDistance(b.transform, item))
+                .Where(g => g.Key >= 0).OrderBy(g => g.Key).FirstOrDefault()?.LastOrDefault();
             if (button == null) { output.WriteLine("no button to click: " + (item == null ? name : item + "/" + name)); return; }
             button.onClick.Invoke();
         }
 
-        static bool InItem(Transform t, string item)
+        /// <summary>How many parents up from the button the item's text shows; -1 if it does not.</summary>
+        static int ItemDistance(Transform t, string item)
         {
-            for (int up = 0; up < 3 && t != null; up++, t = t.parent)
-                if (t.GetComponentsInChildren<Text>().Any(x => x.text == item)) return true;
-            return false;
+            for (int up = 0; t != null; up++, t = t.parent)
+                if (t.GetComponentsInChildren<Text>().Any(x => x.text == item)) return up;
+            return -1;
         }
 
         // ---- show ----
