@@ -50,8 +50,6 @@ public class DictionaryManagerUI : MonoBehaviour
     {
         // Registers itself with GameManager so other code can reach this screen.
         Singleton<GameManager>.Instance.dictionaryManager = this;
-        dictionarySkins = Singleton<DataProvider>.Instance.GetDictionarySkins();
-        SetCurrentBackGround();
         listItemPrefab = WowResourceHelper.LoadResource<GameObject>("Prefabs/ListItem");
         itemCounter = 1;
         // The path argument is not read by PopulateDictionary; the data comes from DataProvider by
@@ -74,6 +72,9 @@ public class DictionaryManagerUI : MonoBehaviour
         if (Singleton<GoogleAnalyticsHelper>.Instance != null)
             Singleton<GoogleAnalyticsHelper>.Instance.LogScreen("Dictionary");
 
+        // The skin may have changed while this screen was hidden and unsubscribed.
+        dictionarySkins = Singleton<DataProvider>.Instance.GetDictionarySkins();
+        SetCurrentBackGround();
         WowEvents.BackGroundChanged += SetCurrentBackGround;
     }
 

@@ -96,11 +96,13 @@ namespace Tests
         public void InterstitialsWaitForTheSessionsFirstLevel()
         {
             using Game game = new Game();
+            game.Run("wait 3", "click Dictionary", "click Back");
             game.StartLevel(1);
             Assert.DoesNotContain("[adtapsy] interstitial shown", game.Log);
             game.CaptureWord("CAT");
             string afterLevel = game.Run("wait 2", "click Home", "wait 3", "click Play", "wait 4", "click Grade : 1");
             Assert.Contains("[adtapsy] interstitial shown", afterLevel);
+            Assert.Contains("[adtapsy] interstitial shown", game.Run("key Escape", "key Escape", "click Dictionary"));
         }
     }
 }

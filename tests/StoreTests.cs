@@ -49,6 +49,21 @@ namespace Tests
         }
 
         [Fact]
+        public void AnApprovedRemoveAdsStopsTheBannerAndInterstitials()
+        {
+            using Game game = new Game();
+            OpenStore(game);
+            game.Static(Purchasing, "ApproveNextPurchaseForTest");
+            game.Run("click RemoveAds", "click Back", "wait 1");
+            game.StartLevel(1);
+            game.CaptureWord("CAT");
+            string after = game.Run("wait 2", "click Home", "wait 3", "click Dictionary", "click Back", "show");
+            Assert.DoesNotContain("[adtapsy] interstitial shown", after);
+            Assert.DoesNotContain("[admob] banner shown", after);
+            Assert.Contains("banner: hidden", after);
+        }
+
+        [Fact]
         public void AnApprovedUnlockOpensEveryLevel()
         {
             using Game game = new Game();
