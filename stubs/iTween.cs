@@ -7,7 +7,7 @@ using UnityEngine;
 
 public class iTween
 {
-    public enum EaseType { linear, easeInSine, easeOutSine, easeInOutSine, easeInQuad, easeOutQuad, easeInOutQuad }
+    public enum EaseType { linear, easeOutQuad }
 
     class Move
     {
@@ -70,15 +70,6 @@ public class iTween
 
     static float Eased(EaseType ease, float t)
     {
-        switch (ease)
-        {
-            case EaseType.linear: return t;
-            case EaseType.easeInSine: return 1f - (float)Math.Cos(t * Math.PI / 2);
-            case EaseType.easeOutSine: return (float)Math.Sin(t * Math.PI / 2);
-            case EaseType.easeInOutSine: return -((float)Math.Cos(Math.PI * t) - 1f) / 2f;
-            case EaseType.easeInQuad: return t * t;
-            case EaseType.easeInOutQuad: return t < 0.5f ? 2f * t * t : 1f - 2f * (1f - t) * (1f - t);
-            default: return 1f - (1f - t) * (1f - t);
-        }
+        return ease == EaseType.linear ? t : 1f - (1f - t) * (1f - t);
     }
 }

@@ -320,11 +320,6 @@ namespace UnityEngine
             return Time.frameCount > co.yieldFrame;
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner)
-        {
-            foreach (Coroutine co in coroutines) if (co.owner == (object)owner) co.done = true;
-        }
-
         internal static void AddInvoke(MonoBehaviour target, string method, float time, float repeat)
         {
             invokes.Add(new InvokeEntry { target = target, method = method, next = Time.time + time, repeat = repeat });
@@ -335,10 +330,6 @@ namespace UnityEngine
             invokes.RemoveAll(i => i.target == (object)target && (method == null || i.method == method));
         }
 
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            return invokes.Any(i => i.target == (object)target && i.method == method);
-        }
 
         // ---- the frame ----
 

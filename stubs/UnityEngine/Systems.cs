@@ -29,7 +29,6 @@ namespace UnityEngine
     public static class Screen
     {
         public static int width = 720;
-        public static int height = 1280;
         public static float dpi = 320f;
     }
 
@@ -84,7 +83,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { values.ints[key] = value; }
         public static string GetString(string key, string defaultValue = "") { return values.strings.TryGetValue(key, out string v) ? v : defaultValue; }
         public static void SetString(string key, string value) { values.strings[key] = value; }
-        public static bool HasKey(string key) { return values.ints.ContainsKey(key) || values.strings.ContainsKey(key); }
         public static void DeleteAll() { values = new Store(); }
 
         public static void Save()
@@ -181,7 +179,6 @@ namespace UnityEngine.Events
 
         public void AddListener(UnityAction call) { listeners.Add(call); }
         public void RemoveListener(UnityAction call) { listeners.Remove(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
         public void Invoke() { foreach (UnityAction call in listeners.ToArray()) call(); }
 
         /// <summary>A copy whose listeners on objects of the copied prefab point at the copies.</summary>

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum Space { World, Self }
-
     public class Transform : Component, IEnumerable
     {
         internal Transform parentTransform;
@@ -65,8 +63,6 @@ namespace UnityEngine
             siblings.Add(this);
         }
 
-        public int GetSiblingIndex() { return parentTransform == null ? 0 : parentTransform.children.IndexOf(this); }
-
         public Transform Find(string path)
         {
             Transform current = this;
@@ -78,10 +74,10 @@ namespace UnityEngine
             return current;
         }
 
+        [System.Obsolete("FindChild has been deprecated. Use Transform.Find instead.")]
         public Transform FindChild(string path) { return Find(path); }
 
         public void Translate(Vector3 translation) { localPosition += translation; }
-        public void Translate(Vector3 translation, Space relativeTo) { localPosition += translation; }
     }
 
     public class RectTransform : Transform
