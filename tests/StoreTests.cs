@@ -74,7 +74,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ABackgroundSkinBoughtAndEquippedFollowsEveryScreenAndStays()
+        public void SkinsBoughtAndEquippedFollowEveryScreenAndStayAfterARestart()
         {
             string prefs = Path.Combine(Path.GetTempPath(), "wordgame-skin-" + System.Guid.NewGuid() + ".json");
             File.WriteAllText(prefs, "{\"ints\":{\"coinscount\":1000},\"strings\":{}}");
@@ -85,7 +85,7 @@ namespace Tests
                     OpenStore(game);
                     string bought = game.Run("click Skins", "click Ocean/Buy", "show");
                     Assert.Contains("text CoinCount: 500", bought);
-                    string menu = game.Run("click Ocean/Equip", "click Back", "wait 1", "show");
+                    string menu = game.Run("click Ocean/Equip", "click ErasersTab", "click Doodle/Button", "click Doodle/Button", "click Back", "wait 1", "show");
                     Assert.Contains("image Background: UI/MainMenuBackground/Skin_1", menu);
                     Assert.Contains("image StageBackground: UI/LevelSelectionBackgrounds/Skin_1", game.Run("click Play", "wait 4", "show"));
                     game.Run("quit");
@@ -93,8 +93,9 @@ namespace Tests
                 using Game again = new Game(prefs);
                 Assert.Contains("image Background: UI/MainMenuBackground/Skin_1", again.Run("wait 3", "show"));
                 string skins = again.Run("click Store", "wait 1", "click Skins", "show");
-                Assert.Contains("text CoinCount: 500", skins);
+                Assert.Contains("text CoinCount: 200", skins);
                 Assert.DoesNotContain("text Price: 500", skins);
+                Assert.Matches(new System.Text.RegularExpressions.Regex(@"text Name: Doodle\s+image Icon: \S+\s+button Button\s+text Label: Equipped"), again.Run("click ErasersTab", "show"));
             }
             finally { File.Delete(prefs); }
         }
