@@ -454,7 +454,8 @@ namespace UnityEngine
         {
             foreach (MonoBehaviour mb in Behaviours().ToList())
                 if (mb.awoken && !mb.destroyed) Call(mb, "OnApplicationPause", true);
-            foreach (GameObject root in roots.ToList()) DestroyNow(root);
+            // The scene goes first, then what was kept across loads.
+            foreach (GameObject root in roots.OrderBy(r => r.keptOnLoad).ToList()) DestroyNow(root);
             PlayerPrefs.Save();
             QuitRequested = true;
         }
