@@ -178,7 +178,8 @@ namespace UnityEngine
 
         static void CopyFields(object source, Component target, Dictionary<object, object> map)
         {
-            for (Type t = target.GetType(); t != typeof(Component) && t != null; t = t.BaseType)
+            // The engine's own state (owner, enabled, awoken) stays as CloneTree set it.
+            for (Type t = target.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     if (!f.IsInitOnly) f.SetValue(target, Remap(f.GetValue(source), map));
         }
