@@ -7,9 +7,9 @@ using UnityEngine;
 namespace DG.Tweening
 {
     public enum Ease { Unset, Linear, InOutSine, OutQuad, OutBounce }
-    public enum LoopType { Restart, Yoyo, Incremental }
+    public enum LoopType { Restart, Yoyo }
     public enum UpdateType { Normal, Late, Fixed }
-    public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
+    public enum RotateMode { Fast, FastBeyond360 }
     public enum LogBehaviour { Default, Verbose, ErrorsOnly }
 
     public delegate void TweenCallback();
@@ -44,7 +44,7 @@ namespace DG.Tweening
         protected virtual Ease DefaultEase { get { return Ease.OutQuad; } }
         internal abstract bool TargetGone();
         protected virtual void Capture() { }
-        protected abstract void Apply(float p, int loop);
+        protected abstract void Apply(float p);
 
         internal void Render(float t)
         {
@@ -52,7 +52,7 @@ namespace DG.Tweening
             if (!captured) { Capture(); captured = true; }
             float local = t - delay, d = Duration, frac = 1f;
             int loop = 0;
-            if (float.IsInfinity(d)) { Apply(local, 0); return; }
+            if (float.IsInfinity(d)) { Apply(local); return; }
             if (d > 0)
             {
                 loop = (int)Math.Floor(local / d);
@@ -60,7 +60,7 @@ namespace DG.Tweening
             }
             if (d <= 0 || (loops >= 0 && loop >= loops)) { loop = Math.Max(loops, 1) - 1; frac = 1f; }
             if (loopType == LoopType.Yoyo && loop % 2 == 1) frac = 1f - frac;
-            Apply(Evaluate(frac), loopType == LoopType.Incremental ? loop : 0);
+            Apply(Evaluate(frac));
         }
 
         float Evaluate(float t)
@@ -128,8 +128,6 @@ namespace DG.Tweening
             shakeStep = -1;
             if (rotateMode == RotateMode.Fast)
                 endValue = startValue + new Vector3(Turn(startValue.x, endValue.x), Turn(startValue.y, endValue.y), Turn(startValue.z, endValue.z));
-            else if (rotateMode == RotateMode.WorldAxisAdd || rotateMode == RotateMode.LocalAxisAdd)
-                endValue = startValue + endValue;
         }
 
         static float Turn(float from, float to)
@@ -157,7 +155,7 @@ namespace DG.Tweening
             return v;
         }
 
-        protected override void Apply(float p, int loop)
+        protected override void Apply(float p)
         {
             Vector3 value;
             switch (kind)
@@ -183,7 +181,7 @@ namespace DG.Tweening
                     value.y += jumpPower * Math.Abs((float)Math.Sin(p * vibrato * Math.PI));
                     break;
                 default:
-                    value = Vector3.LerpUnclamped(startValue, endValue, p) + (endValue - startValue) * loop;
+                    value = Vector3.LerpUnclamped(startValue, endValue, p);
                     break;
             }
             if (snapping) value = new Vector3(Mathf.Round(value.x), Mathf.Round(value.y), Mathf.Round(value.z));
@@ -231,7 +229,7 @@ namespace DG.Tweening
         }
 
         /// <summary>Later items rewind to their start (last first), then the earlier ones and the current one play forward.</summary>
-        protected override void Apply(float p, int loop)
+        protected override void Apply(float p)
         {
             float d = Duration, time = float.IsInfinity(d) ? p : p * d;
             float[] starts = new float[items.Count];

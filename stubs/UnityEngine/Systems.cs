@@ -16,7 +16,7 @@ namespace UnityEngine
         public static void LogError(object message) { Engine.Out.WriteLine("error: " + message); }
     }
 
-    public enum KeyCode { None, Escape, Space, Return }
+    public enum KeyCode { None, Escape }
 
     public static class Input
     {
