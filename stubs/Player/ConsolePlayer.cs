@@ -42,12 +42,27 @@ namespace Player
                 case "": break;
                 case "show": Show(); break;
                 case "click": Click(argument); RunFrames(1); break;
-                case "key": Input.Press(Enum.Parse<KeyCode>(argument, true)); RunFrames(1); break;
-                case "wait": RunFrames((int)Math.Round(float.Parse(argument, System.Globalization.CultureInfo.InvariantCulture) / Step)); break;
+                case "key": Key(argument); break;
+                case "wait": Wait(argument); break;
                 case "quit": Quit(); break;
                 default: output.WriteLine("unknown command: " + line); break;
             }
             return running;
+        }
+
+        void Key(string name)
+        {
+            KeyCode key;
+            if (!Enum.TryParse(name, true, out key) || !Enum.IsDefined(key) || key == KeyCode.None) { output.WriteLine("no such key: " + name + " (keys: Escape)"); return; }
+            Input.Press(key);
+            RunFrames(1);
+        }
+
+        void Wait(string seconds)
+        {
+            float time;
+            if (!float.TryParse(seconds, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out time) || time < 0 || time > 86400) { output.WriteLine("not a number of seconds: " + seconds); return; }
+            RunFrames((int)Math.Round(time / Step));
         }
 
         void RunFrames(int count)
@@ -78,21 +93,23 @@ namespace Player
         {
             string item = null;
             if (name.Contains('/')) { item = name.Substring(0, name.LastIndexOf('/')); name = name.Substring(name.LastIndexOf('/') + 1); }
-            Button button = Engine.AllObjects().Where(Visible)
-                .Select(go => go.GetComponent<Button>())
-                .Where(b => b != null && b.enabled && b.interactable && (b.name == name || b.GetComponentsInChildren<Text>().Any(t => t.text == name)))
-                .GroupBy(b => item == null ? 0 : ItemDistance(b.transform, item))
-                .Where(g => g.Key >= 0).OrderBy(g => g.Key).FirstOrDefault()?.LastOrDefault();
+            IEnumerable<Button> buttons = item == null
+                ? Engine.AllObjects().Select(go => go.GetComponent<Button>())
+                : Engine.AllObjects().Where(Visible).Select(go => go.GetComponent<Text>()).Where(t => t != null && t.enabled && t.text == item)
+                    .Select(t => ItemOf(t.transform)).Where(t => t != null).SelectMany(t => t.GetComponentsInChildren<Button>());
+            Button button = buttons
+                .Where(b => b != null && Visible(b.gameObject) && b.enabled && b.interactable && (b.name == name || b.GetComponentsInChildren<Text>().Any(t => t.text == name)))
+                .LastOrDefault();
             if (button == null) { output.WriteLine("no button to click: " + (item == null ? name : item + "/" + name)); return; }
             button.onClick.Invoke();
         }
 
-        /// <summary>How many parents up from the button the item's text shows; -1 if it does not.</summary>
-        static int ItemDistance(Transform t, string item)
+        /// <summary>The item that shows a text: its nearest parent holding a visible button; null if none does.</summary>
+        static Transform ItemOf(Transform t)
         {
-            for (int up = 0; t != null; up++, t = t.parent)
-                if (t.GetComponentsInChildren<Text>().Any(x => x.text == item)) return up;
-            return -1;
+            for (; t != null; t = t.parent)
+                if (t.GetComponentsInChildren<Button>().Any(b => b.enabled && Visible(b.gameObject))) return t;
+            return null;
         }
 
         // ---- show ----
