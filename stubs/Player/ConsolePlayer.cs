@@ -61,7 +61,7 @@ namespace Player
         void Wait(string seconds)
         {
             float time;
-            if (!float.TryParse(seconds, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out time) || time < 0 || time > 86400) { output.WriteLine("not a number of seconds: " + seconds); return; }
+            if (!float.TryParse(seconds, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out time) || time < 0) { output.WriteLine("not a number of seconds: " + seconds); return; }
             RunFrames((int)Math.Round(time / Step));
         }
 
