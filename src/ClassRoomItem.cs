@@ -9,6 +9,7 @@ public class ClassRoomItem : MonoBehaviour
     public GameObject board;
     public Text doorNumber;
     static int adCallsCount = 0;
+    Sequence mySequence;
 
     void Start()
     {
@@ -43,10 +44,16 @@ public class ClassRoomItem : MonoBehaviour
     IEnumerator StartTween()
     {
         yield return new WaitForSeconds(2f);
-        Sequence mySequence = DOTween.Sequence();
+        mySequence = DOTween.Sequence();
         mySequence.Append(transform.DOShakeRotation(0.4f, new Vector3(0, 0, 15), 20, 90, true));
         mySequence.AppendInterval(1.3f);
         mySequence.SetLoops(-1);
+    }
+
+    void OnDestroy()
+    {
+        if (mySequence != null)
+            mySequence.Kill();
     }
 }
 

@@ -36,6 +36,7 @@ public class FacebookHelper : Singleton<FacebookHelper>
     {
         Debug.Log("FB has been initiased.");
         ShowUI();
+        CheckIfLogin();
     }
 
     public void Login()
@@ -93,6 +94,7 @@ public class FacebookHelper : Singleton<FacebookHelper>
     {
         FB.LogOut();    // Log out from facebook (** This work only for login with Facebook is being used)
         ShowUI();
+        CheckIfLogin();
     }
 
     public void Share(string word,string meaning)

@@ -122,15 +122,14 @@ public class PlayerTweensManager : Singleton<PlayerTweensManager>
 	/// </summary>
 	void SetTweenMetaData()
 	{
-		// speedOffset and waitOffset are written only by the cases that list them. Every other
-		// case keeps the value left by the previous call, which is 1 on the first call. A level's
-		// multipliers can therefore depend on which level ran before it on this object. A level
-		// with no case (0, negative, or above 500) matches nothing and also keeps the previous
-		// jumpSpeed and waitTime.
+		// speedOffset and waitOffset start at 1 on every call and are changed only by the cases
+		// that list them. A level with no case (0, negative, or above 500) matches nothing and
+		// keeps the previous jumpSpeed and waitTime.
+		speedOffset = 1;
+		waitOffset = 1;
 		switch (Singleton<GameManager>.Instance.currentLevel)
         {
-            // Levels 1 and 2 give 0.9 s hops and 0.1 s pauses. Their speedOffset is whatever the
-            // last call left.
+            // Levels 1 and 2 give 0.9 s hops and 0.1 s pauses, with speedOffset 1.
             case 1:
                 jumpSpeed = playerTweenData[1].jumpSpeed;
                 waitTime = playerTweenData[1].waitTime;

@@ -152,6 +152,7 @@ public class SoundManager : Singleton<SoundManager> {
 
     public void StopBg() {
         musicAudioSource.Stop();
+        musicAudioSource.clip = null;
     }
 
     /// <summary>

@@ -38,7 +38,7 @@ public class SpawnManager : Singleton<SpawnManager> {
         staticObstacleCount = new float[count];
         // The grid cells must be picked before the loop, which reads column[i] and row[i].
         SetBoxPosition(count);
-        selectedStarIndex = UnityEngine.Random.Range(1, count - 2);
+        selectedStarIndex = UnityEngine.Random.Range(1, count - 1);
 
         for (int i = 0; i < count; i++) {
             GameObject box = WowResourceHelper.InstantiateGameObject("Prefabs/TargetObjects/Target");

@@ -157,7 +157,7 @@ public class StageSelectionUIManager : MonoBehaviour
     /// </summary>
     public void OnClickOKBtn ()
     {
-        isStageSelectionActive = false;
+        isStageSelectionActive = true;
         Singleton<SoundManager>.Instance.PlayButtonClickSFX();
         selectionPanel.SetActive( true );
         popup.SetActive( false );

@@ -101,7 +101,7 @@ public class TargetItem : MonoBehaviour
                 moveDownTween.Pause();
                 gameObject.transform.localPosition = new Vector3(transform.localPosition.x, Singleton<GridDataManager>.Instance.gridTopLeftTransform.transform.localPosition.y);
                 // Passing -1 keeps the tween's current duration.
-                moveDownTween.ChangeStartValue(gameObject.transform.localPosition.y, -1);
+                moveDownTween.ChangeStartValue(gameObject.transform.localPosition, -1);
                 moveDownTween.Restart(true);
             }
         }

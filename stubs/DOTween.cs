@@ -138,9 +138,14 @@ namespace DG.Tweening
             return d;
         }
 
+        /// <summary>As in DOTween, a start value that is not of the tween's type is refused and changes nothing.</summary>
         internal void ChangeStart(object value, float newDuration)
         {
-            Vector3 v = value is Vector3 vector ? vector : Axis(get(), Convert.ToSingle(value));
+            if (!(value is Vector3 v))
+            {
+                Debug.LogError("ChangeStartValue: a " + value.GetType().Name + " start value is refused by a Vector3 tween");
+                return;
+            }
             startValue = v;
             captured = true;
             if (newDuration > 0) duration = newDuration;

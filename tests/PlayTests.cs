@@ -37,6 +37,9 @@ namespace Tests
             Assert.Contains("panel LockedPopup", locked);
             Assert.Contains("== MainMenu", locked);
             Assert.DoesNotContain("panel LockedPopup", game.Run("click OK", "show"));
+            string back = game.Run("key Escape", "show");
+            Assert.Contains("panel ClassRoomPanel", back);
+            Assert.DoesNotContain("panel StageSelectionPanel", back);
         }
 
         [Fact]
