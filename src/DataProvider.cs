@@ -34,9 +34,9 @@ public class DataProvider : Singleton<DataProvider>
         InitBgSkins();
         InitMainMenuSkins();
         InitClassRoomDoorBoardSprite();
-        InitDictionarySkins();
-        InitEraserSkins();
         InitLevelSelectionSkins();
+        InitEraserSkins();
+        InitDictionarySkins();
         InitStoreSkins();
         InitDicitionaries();
     }
@@ -47,7 +47,7 @@ public class DataProvider : Singleton<DataProvider>
         playerMovementConfigItems = dataHelper.PlayerMovementToData();
     }
 
-    private void InitLevelSelectionSkins ()
+    private void InitDictionarySkins ()
     {
         // Each sprite loader fills six slots from its path with the suffix 0 to 5. Each index must
         // have a sprite in Resources, or that slot stays null.
@@ -69,7 +69,7 @@ public class DataProvider : Singleton<DataProvider>
         }
     }
 
-    private void InitDictionarySkins()
+    private void InitLevelSelectionSkins()
     {
         levelSelectionSkins = new Sprite[ 6 ];
 

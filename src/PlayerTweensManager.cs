@@ -4799,13 +4799,13 @@ public class PlayerTweensManager : Singleton<PlayerTweensManager>
     {
         // Half a cell height is the jump power, the rise of the arc. A cellHeight of 2 gives an
         // arc 1 unit high.
-        float cellHeight = GridDataManager.Instance.cellHeight / 2;
+        float jumpPower = GridDataManager.Instance.cellHeight / 2;
 
         // The duration is speed × (1 + slotDiff), and every caller here passes slotDiff 0. A hop
         // therefore takes exactly speed seconds however many columns it spans, so 3 to 4 and 2 to
         // 6 both take 0.25 s with row 5. The landing point takes x from the target column and y
         // from the grid's bottom-left transform, with z fixed at 0, all in local space.
-        Sequence sequence = transform.DOLocalJump(new Vector3(GridDataManager.Instance.GetCurrentPositionInCol(slotId), GridDataManager.Instance.gridBottomLeftTransform.transform.localPosition.y, 0), cellHeight, 1, speed + (speed * slotDiff)).SetEase(Ease.Linear);
+        Sequence sequence = transform.DOLocalJump(new Vector3(GridDataManager.Instance.GetCurrentPositionInCol(slotId), GridDataManager.Instance.gridBottomLeftTransform.transform.localPosition.y, 0), jumpPower, 1, speed + (speed * slotDiff)).SetEase(Ease.Linear);
         // The pause comes after the landing, inside this hop's own sequence. Appending hops back
         // to back therefore gives jump, pause, jump, pause. A delay of 0 makes the next hop start
         // on landing.

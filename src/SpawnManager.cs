@@ -101,16 +101,16 @@ public class SpawnManager : Singleton<SpawnManager> {
             float posX = staticObstaclePos[boxNumber - 1].x;
 
             if(Singleton<GridDataManager>.Instance.GetCurrentRowInGrid(new Vector2(posX,posY)) < 5) {
-                GameObject movingObstacle = WowResourceHelper.InstantiateGameObject("Prefabs/TargetObjects/StaticObstacle");
+                GameObject staticObstacle = WowResourceHelper.InstantiateGameObject("Prefabs/TargetObjects/StaticObstacle");
 
-                WowUtil.AddToParent(movingObstacle, GameObject.Find("PlayArea"));
+                WowUtil.AddToParent(staticObstacle, GameObject.Find("PlayArea"));
 
-                WowUtil.SetLocalTransform(movingObstacle, new Vector3(posX, posY, transform.localPosition.z), transform.localRotation);
+                WowUtil.SetLocalTransform(staticObstacle, new Vector3(posX, posY, transform.localPosition.z), transform.localRotation);
                 // The count is the stack height in this column. StaticObstacleDestroyed lowers it,
                 // so the next spawn fills the freed step.
                 staticObstacleCount[boxNumber - 1]++;
 
-                movingObstacle.transform.SetAsLastSibling();
+                staticObstacle.transform.SetAsLastSibling();
             }            
             yield return new WaitForSeconds(UnityEngine.Random.Range(8f, 20f));
         }
@@ -135,12 +135,12 @@ public class SpawnManager : Singleton<SpawnManager> {
 
         // Setting every slot to -1 means no real index (0 or more) looks taken before this pass
         // fills it.
-        for (int columnCounter = 0; columnCounter < row.Length; columnCounter++) {
-            row[columnCounter] = -1;
+        for (int rowCounter = 0; rowCounter < row.Length; rowCounter++) {
+            row[rowCounter] = -1;
         }
 
-        for (int rowCounter = 0; rowCounter < column.Length; rowCounter++) {
-            column[rowCounter] = -1;
+        for (int columnCounter = 0; columnCounter < column.Length; columnCounter++) {
+            column[columnCounter] = -1;
         }
 
         for (int i = 0; i < count; i++) {

@@ -166,12 +166,12 @@ public class StoreManagerUI : MonoBehaviour
         WowEvents.BuyCoins -= SetCurrentCoinStatus;
     }
 
-    public void OnBtnToggleButton(int DictionaryIndex)
+    public void OnBtnToggleButton(int itemIndex)
     {
         Singleton<SoundManager>.Instance.PlayButtonClickSFX();
         for (int i = 0; i <= 2; i++)
         {
-            if (i == DictionaryIndex)
+            if (i == itemIndex)
             {
                 store_Items[i].SetActive(true);
             }

@@ -107,63 +107,63 @@ public class WowDataHelper : MonoBehaviour
         // Saved JSON wins over the bundled asset, which only seeds the first run. The key must
         // match SaveState character for character.
         string fileContent = PlayerPrefs.GetString( "premuimskinstatekay", premuimTextAsset.text );
-        List<EraserSkinItem> levelConfigItems = WowUtil.ToObject<List<EraserSkinItem>>( fileContent );
-        if ( levelConfigItems == null )
+        List<EraserSkinItem> skinItems = WowUtil.ToObject<List<EraserSkinItem>>( fileContent );
+        if ( skinItems == null )
         {
             Debug.LogError(  "Invalid Json file for premuim" );
             return null;
         }
-        return levelConfigItems;
+        return skinItems;
     }
 
     public List<EraserSkinItem> RetroToData ()
     {
         string fileContent = PlayerPrefs.GetString( "retroskinstatekay", retroTextAsset.text );
-        List<EraserSkinItem> levelConfigItems = WowUtil.ToObject<List<EraserSkinItem>>( fileContent );
-        if ( levelConfigItems == null )
+        List<EraserSkinItem> skinItems = WowUtil.ToObject<List<EraserSkinItem>>( fileContent );
+        if ( skinItems == null )
         {
             Debug.LogError( "Invalid Json file for retro!" );
             return null;
         }
-        return levelConfigItems;
+        return skinItems;
     }
 
     public List<EraserSkinItem> MiddleSchoolToData ()
     {
         string fileContent = PlayerPrefs.GetString( "middleschoolskinstatekay", middleSchoolTextAsset.text );
-        List<EraserSkinItem> levelConfigItems = WowUtil.ToObject<List<EraserSkinItem>>( fileContent );
-        if ( levelConfigItems == null )
+        List<EraserSkinItem> skinItems = WowUtil.ToObject<List<EraserSkinItem>>( fileContent );
+        if ( skinItems == null )
         {
             Debug.LogError( "Invalid Json file for middleschoolfile" );
             return null;
         }
-        return levelConfigItems;
+        return skinItems;
     }
 
     public List<EraserSkinItem> HighScholToData ()
     {
         // This key must match the key 4 string in SaveState exactly, including its spelling.
         string fileContent = PlayerPrefs.GetString( "highschoolkinstatekay", highschoolTextAsset.text );
-        List<EraserSkinItem> levelConfigItems = WowUtil.ToObject<List<EraserSkinItem>>( fileContent );
-        if ( levelConfigItems == null )
+        List<EraserSkinItem> skinItems = WowUtil.ToObject<List<EraserSkinItem>>( fileContent );
+        if ( skinItems == null )
         {
             Debug.LogError( "Invalid Json file for highschool file" );
             return null;
         }
-        return levelConfigItems;
+        return skinItems;
     }
 
     public List<BGSkinItem> BGSkinsToData ()
     {
         // This key is shared with SaveBGSkinsData.
         string fileContent = PlayerPrefs.GetString("bgskindata", bgSkinTextAsset.text);
-        List<BGSkinItem> levelConfigItems = WowUtil.ToObject<List<BGSkinItem>>(fileContent);
-        if ( levelConfigItems == null )
+        List<BGSkinItem> skinItems = WowUtil.ToObject<List<BGSkinItem>>(fileContent);
+        if ( skinItems == null )
         {
             Debug.LogError("Invalid Json file for skin file");
             return null;
         }
-        return levelConfigItems;
+        return skinItems;
     }
 
     ///////////////////////////////////////////SKINS SAVE ////////////////////////////////////////////////

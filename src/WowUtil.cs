@@ -131,10 +131,10 @@ public static class WowUtil
         // Needs an object tagged "MainCanvas". Without one, objToAdd keeps its current parent.
         // SetParent with false keeps local values, and SetAsLastSibling draws the object above its
         // siblings.
-        GameObject canvasTag = GameObject.FindGameObjectWithTag( "MainCanvas" );
-        if ( canvasTag != null )
+        GameObject canvas = GameObject.FindGameObjectWithTag( "MainCanvas" );
+        if ( canvas != null )
         {
-            objToAdd.transform.SetParent( canvasTag.transform, false );
+            objToAdd.transform.SetParent( canvas.transform, false );
             objToAdd.transform.SetAsLastSibling();
         }
     }
