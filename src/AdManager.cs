@@ -185,8 +185,7 @@ public class AdManager : Singleton<AdManager> {
 		bannerView.OnAdLoaded += Admob_didLoadAd;
 		bannerView.OnAdFailedToLoad += Admob_didFailToLoadBanner;
 
-		AdRequest request;
-		request = new AdRequest.Builder().Build();
+		AdRequest request = new AdRequest.Builder().Build();
 		bannerView.LoadAd(request);
 	
 	}	

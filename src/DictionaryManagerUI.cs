@@ -94,7 +94,7 @@ public class DictionaryManagerUI : MonoBehaviour
         dictionary = Singleton<DataProvider>.Instance.GetDictionaryData(dictionaryType);
         foreach (KeyValuePair<string, string> keyValue in dictionary)
         {
-            GameObject item = (GameObject)Instantiate(listItemPrefab, transform.position, Quaternion.identity);
+            GameObject item = Instantiate(listItemPrefab, transform.position, Quaternion.identity);
             item.transform.SetParent(parent);
             item.transform.localScale = Vector3.one;
             item.transform.FindChild("Button/Name").GetComponent<Text>().text = keyValue.Key + string.Empty;

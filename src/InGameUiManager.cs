@@ -39,9 +39,7 @@ public class InGameUiManager : MonoBehaviour
     {
         Singleton<GameManager>.Instance.firstTimeInSession = false;
         // Every 50 levels make one classroom, e.g. level 120 gives 119/50+1 = 3 and level 50 gives 1.
-        int temp = (Singleton<GameManager>.Instance.currentLevel - 1) / 50;
-        temp++;
-        Singleton<GameManager>.Instance.currentClassRoom = temp;
+        Singleton<GameManager>.Instance.currentClassRoom = (Singleton<GameManager>.Instance.currentLevel - 1) / 50 + 1;
 
         backgroundSkins = Singleton<DataProvider>.Instance.GetStoreSkins();
         background.GetComponent<Image>().sprite = backgroundSkins[Singleton<GameManager>.Instance.playerManager.GetCurrentBackGroundSkinIndex()];

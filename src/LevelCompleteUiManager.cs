@@ -137,8 +137,8 @@ public class LevelCompleteUiManager : MonoBehaviour
         }
         Singleton<SoundManager>.Instance.PlayButtonClickSFX();
         Singleton<GoogleAnalyticsHelper>.Instance.LogEvent("Gameplay", "Click Button", "Replay Button Clicks", -1);
-        // Lowered first because the Gameplay scene is reloaded for the next level; presumably the
-        // level advances on completion elsewhere.
+        // Completing the level already advanced currentLevel, so it is lowered to reload the same
+        // level.
         Singleton<GameManager>.Instance.currentLevel--;
         SceneManager.LoadScene("Gameplay");
     }
@@ -231,8 +231,8 @@ public class LevelCompleteUiManager : MonoBehaviour
             current += 101;
             yield return new WaitForSecondsRealtime(timeDelay / 2);
         }
-        timeScoreText.text = (0).ToString();
-        totalScoreText.text = (timeScore).ToString();
+        timeScoreText.text = 0.ToString();
+        totalScoreText.text = timeScore.ToString();
         totalScore = timeScore;
 
         current = 0;
@@ -243,7 +243,7 @@ public class LevelCompleteUiManager : MonoBehaviour
             current += 101;
             yield return new WaitForSecondsRealtime(timeDelay / 2);
         }
-        bonusScoreText.text = (0).ToString();
+        bonusScoreText.text = 0.ToString();
         totalScoreText.text = (timeScore + bonusScore).ToString();
         Singleton<SoundManager>.Instance.StopSFX();
     }

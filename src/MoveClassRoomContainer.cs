@@ -13,7 +13,7 @@ public class MoveClassRoomContainer : MonoBehaviour {
 		if (Singleton<GameManager>.Instance.runClassRoomAnimation) {
 			// Narrow screens get a higher multiplier. A width of 400 gives 1400 and then 5600
 			// after the x4; a width of 1080 gives 2160 and then 8640.
-			speed = speed = Screen.width >= 500 ? (Screen.width * 2) : (Screen.width * 3.5f);
+			speed = Screen.width >= 500 ? (Screen.width * 2) : (Screen.width * 3.5f);
 			speed = speed * 4;
 			isMoving = true;
 			scrollRect.enabled = false;

@@ -27,8 +27,7 @@ public class Obstacle : MonoBehaviour {
         }
 
         transform.localPosition = movementPoints[movementPoints.Length - 1];
-        Sequence moveSequence;
-        moveSequence = DOTween.Sequence();
+        Sequence moveSequence = DOTween.Sequence();
         float Pausetimer = .7f;     
 
         for (int i = movementPoints.Length - 2; i >= 0; i--) // target to leftest

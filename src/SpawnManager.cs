@@ -60,7 +60,7 @@ public class SpawnManager : Singleton<SpawnManager> {
             SetBoxCharacter(box, ref word,box_targetItem);
             // The star sits one cell height plus a fifth of it below the box. With h = 100, that
             // is 120 units lower.
-            Vector3 starPosition = new Vector3(box.transform.localPosition.x, box.transform.localPosition.y - Singleton<GridDataManager>.Instance.gridTopLeftTransform.GetComponent<RectTransform>().rect.height - (Singleton<GridDataManager>.Instance.gridTopLeftTransform.GetComponent<RectTransform>().rect.height / 5) * 1, 0);
+            Vector3 starPosition = new Vector3(box.transform.localPosition.x, box.transform.localPosition.y - Singleton<GridDataManager>.Instance.gridTopLeftTransform.GetComponent<RectTransform>().rect.height - (Singleton<GridDataManager>.Instance.gridTopLeftTransform.GetComponent<RectTransform>().rect.height / 5), 0);
             if (type == TargetType.ALPHABETS_MOVING_DOWN) {
                 starPosition = new Vector3(box.transform.localPosition.x, Singleton<GridDataManager>.Instance.GetCurrentPositionInRow(9), 0);
             }

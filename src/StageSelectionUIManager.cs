@@ -68,7 +68,7 @@ public class StageSelectionUIManager : MonoBehaviour
         // only relabels them. itemCounter starts at 1, so the first labels are 1 to 50.
         for ( int i = 0; i < 50; i++ )
         {
-            GameObject temp = Instantiate( selectoin_Menu_Item, transform.position, Quaternion.identity ) as GameObject;
+            GameObject temp = Instantiate( selectoin_Menu_Item, transform.position, Quaternion.identity );
             temp.transform.SetParent( selectionMenuParent );
             temp.transform.localScale = new Vector3( 1.5f, 1.5f, 1.5f );
             temp.GetComponent<SelectionMenuItem>().levelNumber.text = itemCounter + string.Empty;
@@ -102,7 +102,7 @@ public class StageSelectionUIManager : MonoBehaviour
         var scaleFactor = 0.86f;
         for ( int i = 0; i < 10; i++ )
         {
-            GameObject temp = Instantiate( class_Room_Item, transform.localPosition, Quaternion.identity ) as GameObject;
+            GameObject temp = Instantiate( class_Room_Item, transform.localPosition, Quaternion.identity );
             temp.transform.SetParent( classRoomMenuParent );
             temp.transform.localPosition = new Vector3( leftBoundOfScreen, temp.transform.position.y, temp.transform.localPosition.z );
             temp.transform.localScale = Vector3.one * scaleFactor;

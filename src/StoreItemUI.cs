@@ -21,6 +21,6 @@ public class StoreItemUI : MonoBehaviour
 		Singleton<SoundManager>.Instance.PlayButtonClickSFX();
 		Singleton<GameManager>.Instance.inAppManager.BuyConsumable(index);
 		// The event label is built from count's current text, so it must be set before a tap.
-		Singleton<GoogleAnalyticsHelper>.Instance.LogEvent("IAP", "IAP Clicks", count.text + " Coin Clicks", -1L);
+		Singleton<GoogleAnalyticsHelper>.Instance.LogEvent("IAP", "IAP Clicks", count.text + " Coin Clicks", -1);
 	}
 }

@@ -71,7 +71,6 @@ public class StoreManagerUI : MonoBehaviour
 
     public void FillStoreItems(StoreItem[] items)
     {
-        int maxLevel = 0;
         items = Singleton<GameManager>.Instance.dataHelper.StoreItemToData();
         for (int i = 0; i < items.Length; i++)
         {
@@ -85,7 +84,6 @@ public class StoreManagerUI : MonoBehaviour
             Singleton<GameManager>.Instance.inAppManager.storeItemIds.Add(items[i].iD);
             Singleton<GameManager>.Instance.inAppManager.coinsList.Add(items[i].itemCount);
             coinCounter++;
-            maxLevel++;
         }
         Singleton<GameManager>.Instance.inAppManager.StartInitializing();
     }

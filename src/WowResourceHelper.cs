@@ -15,8 +15,7 @@ public static partial class WowResourceHelper
 
     public static GameObject InstantiateGameObject ( string path, Vector3 position, Quaternion rotation )
     {
-        GameObject tempObj = Object.Instantiate( LoadResource( path ), position, rotation ) as GameObject;
-        return tempObj;
+        return Object.Instantiate( LoadResource( path ), position, rotation ) as GameObject;
     }
 
     public static Sprite LoadSprite ( string path )

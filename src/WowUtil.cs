@@ -86,9 +86,7 @@ public static class WowUtil
         temporaryCharArray[ index1 ] = temporaryCharArray[ index2 ];
 
         temporaryCharArray[ index2 ] = temp;
-        array = new string( temporaryCharArray );
-
-        return array;
+        return new string( temporaryCharArray );
     }
     #endregion
 
@@ -161,7 +159,7 @@ public static class WowUtil
     {
         // A missing key defaults to 1, so a fresh install counts as new until ChangeUserStatus
         // stores something else.
-        return ( PlayerPrefs.GetInt( "newuserkey", 1 ) == 1 ) ? true : false;
+        return PlayerPrefs.GetInt( "newuserkey", 1 ) == 1;
     }
 
     public static void ChangeUserStatus ( int value )
